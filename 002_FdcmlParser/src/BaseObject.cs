@@ -109,31 +109,31 @@ namespace FdcmlParser
                             }
                             else
                             {
-                                throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "@bitLength");
+                                throw new MyException(AppErrCodes.FdcmlErrReadNode, "@bitLength");
                             }
                         }
                         else
                         {
-                            throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "@address");
+                            throw new MyException(AppErrCodes.FdcmlErrReadNode, "@address");
                         }
                     }
                 }
                 else
                 {
-                    throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "@uniqueID");
+                    throw new MyException(AppErrCodes.FdcmlErrReadNode, "@uniqueID");
                 }
             }
             catch (FormatException formatException)
             {
                 bRes = false;
                 Exception theInnerException = formatException.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "Method CBaseObject::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "Method CBaseObject::Initialize ()");
             }
             catch (XPathException xpathException)
             {
                 bRes = false;
                 Exception theInnerException = xpathException.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "Method CBaseObject::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "Method CBaseObject::Initialize ()");
             }
 
             // Callers get false either when this node failed or when the manager already holds an

@@ -67,7 +67,7 @@ namespace FdcmlParser
                     }
                     else
                     {
-                        throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "./bitEnum");
+                        throw new MyException(AppErrCodes.FdcmlErrReadNode, "./bitEnum");
                     }
                 }
             }
@@ -75,13 +75,13 @@ namespace FdcmlParser
             {
                 bRes = false;
                 Exception theInnerException = exception.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "CEnumParameter::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "CEnumParameter::Initialize ()");
             }
 
             // Failure always throws, so callers never actually receive false.
             if (!bRes)
             {
-                throw new MyException(AppErrCodes.AP_ERR_PARSE_NODE, "CEnumParameter::Initialize ()");
+                throw new MyException(AppErrCodes.FdcmlErrParseFile, "CEnumParameter::Initialize ()");
             }
 
             return (bRes && theManager.IsOk);

@@ -101,7 +101,7 @@ namespace FdcmlParser
                     } // metaBitstreamAttributeNode != null
                     else
                     {
-                        throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "metaBitStream");
+                        throw new MyException(AppErrCodes.FdcmlErrReadNode, "metaBitStream");
                     }
 
                     bRes = true;
@@ -110,7 +110,7 @@ namespace FdcmlParser
             catch (XPathException exception)
             {
                 Exception theInnerException = exception.GetBaseException();
-                reportManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "MetaBitStream::Initialize ()");
+                reportManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "MetaBitStream::Initialize ()");
             }
             return (bRes && reportManager.IsOk);
         }
@@ -151,7 +151,7 @@ namespace FdcmlParser
                     }
                     else // Error
                     {
-                        throw new MyException(AppErrCodes.AP_INT_ERR_INVALID_BIT_LEN, "Bit length of metaBitStream");
+                        throw new MyException(AppErrCodes.FdcmlErrParameterSize, "Bit length of metaBitStream");
                     }
 
                     // Reversal applies only to multi-byte values, and only for the SIL_COMP and

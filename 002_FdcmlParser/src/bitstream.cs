@@ -105,19 +105,19 @@ namespace FdcmlParser
                         }
                         else
                         {
-                            throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "./@value");
+                            throw new MyException(AppErrCodes.FdcmlErrReadNode, "./@value");
                         }
                     }
                     else
                     {
-                        throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "bitString");
+                        throw new MyException(AppErrCodes.FdcmlErrReadNode, "bitString");
                     }
                 }
             }
             catch (XPathException exception)
             {
                 Exception theInnerException = exception.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "BitStream::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "BitStream::Initialize ()");
             }
             return (bRes && theManager.IsOk);
         }

@@ -183,11 +183,11 @@ namespace FdcmlParser
             {
                 bRes = false;
                 Exception theInnerException = exception.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "CDevice::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "CDevice::Initialize ()");
             }
             if (!bRes)
             {
-                throw new MyException(AppErrCodes.AP_ERR_PARSE_NODE, "CDevice::Initialize ()");
+                throw new MyException(AppErrCodes.FdcmlErrParseFile, "CDevice::Initialize ()");
             }
 
             return (bRes);
@@ -209,7 +209,7 @@ namespace FdcmlParser
                         bRes = theGroup.SetValueByRecordData(theModuleIdx, theRecordData);
                         if (!bRes)
                         {
-                            throw new MyException(AppErrCodes.AP_ERR_PARSE_NODE, "CDevice::SetValueByRecordData ()");
+                            throw new MyException(AppErrCodes.FdcmlErrParseFile, "CDevice::SetValueByRecordData ()");
                         }
                     }
                 }
@@ -219,7 +219,7 @@ namespace FdcmlParser
                 bRes = metaBitstream.SetValueByRecordData(theModuleIdx, theRecordData);
                 if (!bRes)
                 {
-                    throw new MyException(AppErrCodes.AP_ERR_PARSE_NODE, "CDevice::SetValueByRecordData ()");
+                    throw new MyException(AppErrCodes.FdcmlErrParseFile, "CDevice::SetValueByRecordData ()");
                 }
             }
 

@@ -71,23 +71,23 @@ namespace FdcmlParser
                         else
                         {
                             bRes = false;
-                            theManager.SetErrorCode(AppErrCodes.AP_ERR_PARSE_NODE, "CEnumEntry::Initialize ()");
+                            theManager.SetErrorCode(AppErrCodes.FdcmlErrParseFile, "CEnumEntry::Initialize ()");
                         }
                     }
                     else
                     {
-                        throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "@default");
+                        throw new MyException(AppErrCodes.FdcmlErrReadNode, "@default");
                     }
                 }
                 else
                 {
-                    throw new MyException(AppErrCodes.AP_INT_ERR_PARSE_NODE, "@value");
+                    throw new MyException(AppErrCodes.FdcmlErrReadNode, "@value");
                 }
             }
             catch (XPathException exception)
             {
                 Exception theInnerException = exception.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "CEnumEntry::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "CEnumEntry::Initialize ()");
             }
 
 

@@ -100,11 +100,11 @@ namespace FdcmlParser
             {
                 bRes = false;
                 Exception theInnerException = exception.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "CGroup::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "CGroup::Initialize ()");
             }
             if (!bRes)
             {
-                throw new MyException(AppErrCodes.AP_ERR_PARSE_NODE, "CGroup::Initialize ()");
+                throw new MyException(AppErrCodes.FdcmlErrParseFile, "CGroup::Initialize ()");
             }
             return (bRes && theManager.IsOk);
         }
@@ -159,7 +159,7 @@ namespace FdcmlParser
                         if (!bRes)
                         {
                             // Fehler aufgetreten.
-                            throw new MyException(AppErrCodes.AP_ERR_SET_RECORD_DATA, "CGroup::SetValueByRecordData ()");
+                            throw new MyException(AppErrCodes.TpfErrSetRecordData, "CGroup::SetValueByRecordData ()");
                         }
                     }
                 }

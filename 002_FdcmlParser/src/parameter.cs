@@ -82,7 +82,7 @@ namespace FdcmlParser
                     }
                     else
                     {
-                        theManager.SetErrorCode(AppErrCodes.AP_ERR_PARSE_NODE, "CParameter::Initialize ()");
+                        theManager.SetErrorCode(AppErrCodes.FdcmlErrParseFile, "CParameter::Initialize ()");
                         bRes = false;
                     }
 
@@ -102,7 +102,7 @@ namespace FdcmlParser
             {
                 bRes = false;
                 Exception theInnerException = exception.GetBaseException();
-                theManager.SetException(ref theInnerException, AppErrCodes.AP_ERR_PARSE_NODE, "CParameter::Initialize ()");
+                theManager.SetException(ref theInnerException, AppErrCodes.FdcmlErrParseFile, "CParameter::Initialize ()");
             }
 
             return (bRes && theManager.IsOk);
@@ -129,7 +129,7 @@ namespace FdcmlParser
                     UInt32 tmpValue = 0;
                     if ((TheBitLength == 0) || (TheBitLength > 32))
                     {
-                        throw new MyException(AppErrCodes.AP_INT_ERR_INVALID_BIT_LEN, TheUniqueId);
+                        throw new MyException(AppErrCodes.FdcmlErrParameterSize, TheUniqueId);
                     }
                     else if (TheBitLength == 1)
                     {
@@ -140,7 +140,7 @@ namespace FdcmlParser
                         }
                         else
                         {
-                            throw new MyException(AppErrCodes.AP_ERR_PARSE_INVALID_BIT_OFFSET, TheUniqueId);
+                            throw new MyException(AppErrCodes.TpfErrReadRecordData, TheUniqueId);
                         }
                     }
                     else if (TheBitLength > 1)
@@ -159,7 +159,7 @@ namespace FdcmlParser
                         }
                         else
                         {
-                            throw new MyException(AppErrCodes.AP_ERR_PARSE_INVALID_BIT_OFFSET, TheUniqueId);
+                            throw new MyException(AppErrCodes.TpfErrReadRecordData, TheUniqueId);
                         }
                     }
 
@@ -201,7 +201,7 @@ namespace FdcmlParser
                 }
                 else // TheRecordDataByteOffset == -1 || TheRecordDataBitOffset == -1
                 {
-                    throw new MyException(AppErrCodes.AP_INT_ERR_OFFSET, TheUniqueId);
+                    throw new MyException(AppErrCodes.FdcmlErrParameterMap, TheUniqueId);
                 }
             }
             else

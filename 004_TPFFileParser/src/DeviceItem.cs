@@ -137,12 +137,12 @@ namespace TPFFileParser
                         }
                         else
                         {
-                            theManager.SetErrorCode(AppErrCodes.APPERR_TPFFILE_MISSINGATTRIBUTE, "DeviceItem::@IsSelected");
+                            theManager.SetErrorCode(AppErrCodes.TpfAttributeNotFound, "DeviceItem::@IsSelected");
                         }
                     }
                     else
                     {
-                        theManager.SetErrorCode(AppErrCodes.APPERR_TPFFILE_MISSINGATTRIBUTE, "DeviceItem::@Name");
+                        theManager.SetErrorCode(AppErrCodes.TpfAttributeNotFound, "DeviceItem::@Name");
                     }
                 }
             }
@@ -152,7 +152,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, "ModuleItem::bInitialize ()");
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrParseFile, "ModuleItem::bInitialize ()");
             }
             // Both must hold: bStatus covers this level, IsOk covers errors that a child reported
             // to the shared manager.

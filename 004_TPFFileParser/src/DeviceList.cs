@@ -89,7 +89,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, "DeviceList::bInitialize ()");
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrParseFile, "DeviceList::bInitialize ()");
             }
             return (bStatus && theManager.IsOk);
         }

@@ -148,17 +148,17 @@ namespace TPFFileParser
                         {
                             // A module must have a ParameterList, because sorting and the slot
                             // check read its "Slot" parameter.
-                            theManager.SetErrorCode(AppErrCodes.APPERR_TPFFILE_MISSINGATTRIBUTE, "ModuleItem::ParameterList");
+                            theManager.SetErrorCode(AppErrCodes.TpfAttributeNotFound, "ModuleItem::ParameterList");
                         }
                     }
                     else
                     {
-                        theManager.SetErrorCode(AppErrCodes.APPERR_TPFFILE_MISSINGATTRIBUTE, "ModuleItem::@IsSelected");
+                        theManager.SetErrorCode(AppErrCodes.TpfAttributeNotFound, "ModuleItem::@IsSelected");
                     }
                 }
                 else
                 {
-                    theManager.SetErrorCode(AppErrCodes.APPERR_TPFFILE_MISSINGATTRIBUTE, "ModuleItem::@Name");
+                    theManager.SetErrorCode(AppErrCodes.TpfAttributeNotFound, "ModuleItem::@Name");
                 }
             }
             catch(XPathException ex)
@@ -167,7 +167,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException (ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, "ModuleItem::bInitialize ()");
+                theManager.SetException (ref myEx, AppErrCodes.TpfErrParseFile, "ModuleItem::bInitialize ()");
             }
 
             return (bStatus && theManager.IsOk);

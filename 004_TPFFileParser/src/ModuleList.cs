@@ -82,7 +82,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
                 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, myEx.Message);
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrParseFile, myEx.Message);
             }
 
             // Sorting runs even after a load failure, so it covers only the modules added before
@@ -105,7 +105,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_PARSE, ex.Message);
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrSortModules, ex.Message);
             }
             return (bStatus && theManager.IsOk);
         }
@@ -193,7 +193,7 @@ namespace TPFFileParser
                     {
                         // throw an exception because we found modules with identical slot numbers
                         throw
-                            new MyException(AppErrCodes.APPERR_TPFFILE_SLOTNOTFOUND, paramValue);
+                            new MyException(AppErrCodes.TpfErrSlotsNotUnique, paramValue);
                     }
                 }
             }

@@ -94,7 +94,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, "ParameterItem::Initialize ()");
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrParseFile, "ParameterItem::Initialize ()");
             }
 
             // Unlike the other Initialize methods, the manager's state is not part of the result.
@@ -173,7 +173,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, "ParameterList::Initialize ()");
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrParseFile, "ParameterList::Initialize ()");
             }
 
             return (bStatus && theManager.IsOk);
@@ -404,7 +404,7 @@ namespace TPFFileParser
             // not a FormatException.
             if (foundSlots == false)
             {
-                throw new MyException(AppErrCodes.APPERR_TPFFILE_PARSE, string.Empty);
+                throw new MyException(AppErrCodes.TpfErrSortModules, string.Empty);
             }
 
             return retVal;

@@ -96,12 +96,12 @@ namespace TPFFileParser
                         {
                             // A subsystem without a DeviceList records an error, while a device
                             // without a ModuleList does not.
-                            theManager.SetErrorCode(AppErrCodes.APPERR_TPFFILE_MISSINGATTRIBUTE, "SubsystemItem::DeviceList");
+                            theManager.SetErrorCode(AppErrCodes.TpfAttributeNotFound, "SubsystemItem::DeviceList");
                         }
                     }
                     else
                     {
-                        theManager.SetErrorCode(AppErrCodes.APPERR_TPFFILE_MISSINGATTRIBUTE, "SubsystemItem::@Name");
+                        theManager.SetErrorCode(AppErrCodes.TpfAttributeNotFound, "SubsystemItem::@Name");
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, "SubSystemItem::bInitialize ()");
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrParseFile, "SubSystemItem::bInitialize ()");
             }
             
             return (bStatus && theManager.IsOk);

@@ -84,7 +84,7 @@ namespace TPFFileParser
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.APPERR_TPFFILE_VERIFY, "SubSystemList::bInitialize ()");
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrParseFile, "SubSystemList::bInitialize ()");
             }
 
             return (bStatus && theManager.IsOk);

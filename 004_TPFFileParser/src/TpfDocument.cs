@@ -112,7 +112,7 @@ namespace TPFFileParser
                         // A missing Version attribute is thrown as MyException, which neither
                         // catch clause handles. It leaves the method at once, before the generic
                         // version-information error at the end.
-                        throw new MyException(AppErrCodes.APP_ERR_DATA_NOT_FOUND, "prim:DocumentInfo/@Version");
+                        throw new MyException(AppErrCodes.TpfAttributeNotFound, "prim:DocumentInfo/@Version");
                     }
 
                 }
@@ -122,14 +122,14 @@ namespace TPFFileParser
                 retVal = false;
 
                 Exception theFormatEx = theFormatException.GetBaseException() as Exception;
-                this.theManager.SetException(ref theFormatEx, AppErrCodes.APP_ERR_EXCEPTION, "GetTpfVersion ()");
+                this.theManager.SetException(ref theFormatEx, AppErrCodes.UnknownError, "GetTpfVersion ()");
             }
             catch (System.Xml.XPath.XPathException theXpathException)
             {
                 retVal = false;
 
                 Exception theXpathEx = theXpathException.GetBaseException() as Exception;
-                this.theManager.SetException(ref theXpathEx, AppErrCodes.APP_ERR_EXCEPTION, "GetTpfVersion ()");
+                this.theManager.SetException(ref theXpathEx, AppErrCodes.UnknownError, "GetTpfVersion ()");
             }
 
             // On every path that does not set retVal, including an empty document with no child
@@ -137,7 +137,7 @@ namespace TPFFileParser
             // therefore only ever see true.
             if (!retVal)
             {
-                throw new MyException(AppErrCodes.APP_ERR_INCORRECT_TPF_FILE_VERSION_INFORMATION, string.Empty);
+                throw new MyException(AppErrCodes.TpfErrReadVersion, string.Empty);
             }
 
             return retVal;
@@ -165,15 +165,15 @@ namespace TPFFileParser
                     // old profibus version ...
                     string theVersionString = theLocalMayor.ToString(CultureInfo.InvariantCulture) + "."
                         + theLocalMinor.ToString(CultureInfo.InvariantCulture);
-                    throw new MyException(AppErrCodes.APP_ERR_UNSUPPORTED_TPF_FILE_VERSION, theVersionString);
+                    throw new MyException(AppErrCodes.TpfInvalidVersion, theVersionString);
                 }
 
                 // set warning ...
-                this.theManager.SetErrorCode(AppErrCodes.APP_ERR_GENERAL_WARNING, string.Empty);
+                this.theManager.SetErrorCode(AppErrCodes.TpfWrgHigherTpfVersion, string.Empty);
             }
             else
             {
-                throw new MyException(AppErrCodes.APP_ERR_INCORRECT_TPF_FILE_VERSION_INFORMATION, string.Empty);
+                throw new MyException(AppErrCodes.TpfErrReadVersion, string.Empty);
             }
         }
 
@@ -196,7 +196,7 @@ namespace TPFFileParser
 
             if (!retVal)
             {
-                throw new MyException(AppErrCodes.APP_ERR_COULD_NOT_RETRIEVE_INFORMATION, this.TheTpfFilename);
+                throw new MyException(AppErrCodes.TpfNoLanguageInfo, this.TheTpfFilename);
             }
 
             return theXPathResult;
@@ -253,35 +253,35 @@ namespace TPFFileParser
                                 // no module selected ...
                                 if (theModuleCount == 0)
                                 {
-                                    throw new MyException(AppErrCodes.APP_ERR_WRONG_NO_OF_MODULES_SELECTED, theFilename);
+                                    throw new MyException(AppErrCodes.TpfNoModuleSelected, theFilename);
                                 }
                                 // more than one module found
                                 else if (theModuleCount > 1)
                                 {
-                                    throw new MyException(AppErrCodes.APP_ERR_WRONG_NO_OF_DEVICES, theFilename);
+                                    throw new MyException(AppErrCodes.TpfToMuchActiveModules, theFilename);
                                 }
                             }
                         }
                         // execute continue ...
                         else if (this.theManager.IsOk)
                         {
-                            throw new MyException(AppErrCodes.APP_ERR_INCORRECT_TPF_FILE, theFilename);
+                            throw new MyException(AppErrCodes.TpfErrParseFile, theFilename);
                         }
                     }
                     else
                     {
-                        throw new MyException(AppErrCodes.APP_ERR_FILE_NOT_FOUND, theFilename);
+                        throw new MyException(AppErrCodes.IparErrFileNotFound, theFilename);
                     }
                 }
                 else
                 {
-                    throw new MyException(AppErrCodes.APP_ERR_INVALID_FILENAME, theFilename);
+                    throw new MyException(AppErrCodes.IparNoTpfFile, theFilename);
                 }
             }
             catch (System.Xml.XmlException theXmlException)
             {
                 Exception theXmlEx = theXmlException.GetBaseException() as Exception;
-                this.theManager.SetException(ref theXmlEx, AppErrCodes.APP_SYS_ERR_XMLLOADING_FAILED, theFilename);
+                this.theManager.SetException(ref theXmlEx, AppErrCodes.TpfErrLoadFile, theFilename);
             }
 
             return this.theManager.IsOk;
@@ -324,7 +324,7 @@ namespace TPFFileParser
             // error already recorded is returned quietly, so the first cause is kept.
             if (!retVal && this.theManager.IsOk)
             {
-                throw new MyException(AppErrCodes.APP_ERR_INCORRECT_TPF_FILE, this.TheTpfFilename);
+                throw new MyException(AppErrCodes.TpfErrParseFile, this.TheTpfFilename);
             }
             return retVal && this.theManager.IsOk;
         }
@@ -377,7 +377,7 @@ namespace TPFFileParser
             if ((!retVal) || string.IsNullOrEmpty(theBuscategogy)
                 || (!theBuscategogy.Equals(this.theProfinetGuid) && (!theBuscategogy.Equals(this.theProfiBusGuid))))
             {
-                throw new MyException(AppErrCodes.APP_ERR_INCORRECT_BUS_CATEGORY, theBuscategogy);
+                throw new MyException(AppErrCodes.TpfUnknownBuscategory, theBuscategogy);
             }
 
             // The category is set only on success, so IsBusCategoryProfiNet and
@@ -511,7 +511,7 @@ namespace TPFFileParser
             // iterated.
             if (!bResult || !bEntryFound)
             {
-                throw new MyException(AppErrCodes.APP_ERR_WRONG_NO_OF_MODULES_SELECTED, this.TheTpfFilename);
+                throw new MyException(AppErrCodes.TpfNoModuleSelected, this.TheTpfFilename);
             }
         }
 
@@ -611,7 +611,7 @@ namespace TPFFileParser
             {
                 // An empty or missing IdentNumber is always thrown as an exception, so a returned
                 // 0 can only come from a file value that parses to zero.
-                throw new MyException(AppErrCodes.APP_ERR_DATA_NOT_FOUND, "IdentNumber");
+                throw new MyException(AppErrCodes.TpfAttributeNotFound, "IdentNumber");
             }
             else
             {
@@ -645,7 +645,7 @@ namespace TPFFileParser
             // communicate back ...
             if (!bResult)
             {
-                throw new MyException(AppErrCodes.APP_ERR_DATA_NOT_FOUND, "IdentNumber");
+                throw new MyException(AppErrCodes.TpfAttributeNotFound, "IdentNumber");
             }
             else
             {
@@ -689,7 +689,7 @@ namespace TPFFileParser
 
             if (!bResult)
             {
-                throw new MyException(AppErrCodes.APP_ERR_GSD_NOT_AVAILABLE, string.Empty);
+                throw new MyException(AppErrCodes.GsdErrGetModuleData, string.Empty);
             }
             else
             {
@@ -714,7 +714,7 @@ namespace TPFFileParser
 
             if (!bResult)
             {
-                throw new MyException(AppErrCodes.APP_ERR_GSD_NOT_AVAILABLE, string.Empty);
+                throw new MyException(AppErrCodes.GsdErrGetModuleData, string.Empty);
             }
             else
             {
@@ -741,7 +741,7 @@ namespace TPFFileParser
 
             if (!bResult)
             {
-                throw new MyException(AppErrCodes.APP_ERR_GSD_NOT_AVAILABLE, string.Empty);
+                throw new MyException(AppErrCodes.GsdErrGetModuleData, string.Empty);
             }
             else
             {
@@ -857,14 +857,14 @@ namespace TPFFileParser
                 retVal = false;
 
                 Exception theXpathEx = theXpathException.GetBaseException() as Exception;
-                this.theManager.SetException(ref theXpathEx, AppErrCodes.APP_ERR_EXCEPTION, "GetGeneralInfo()");
+                this.theManager.SetException(ref theXpathEx, AppErrCodes.UnknownError, "GetGeneralInfo()");
             }
 
             if (!retVal)
             {
                 // A missing attribute always throws, so GetSelectedLanguage's own exception for a
                 // false result is never reached.
-                throw new MyException(AppErrCodes.APP_ERR_DATA_NOT_FOUND, strSearchItem);
+                throw new MyException(AppErrCodes.TpfAttributeNotFound, strSearchItem);
             }
 
             return retVal;
