@@ -68,6 +68,7 @@ namespace Tests
             document.SetReportManager(ref manager);
 
             MyException e = Assert.Throws<MyException>(() => document.LoadTpfFile("data/missing.tpf"));
+            Assert.Equal(AppErrCodes.IparErrFileNotFound, e.TheErrorCode);
             manager.SetErrorCode(e.TheErrorCode, e.TheErrorText);
 
             string text = manager.ToString();
