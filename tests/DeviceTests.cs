@@ -15,15 +15,6 @@ namespace Tests
 
         private ReportManager manager = new ReportManager();
 
-        private Device Load(string description)
-        {
-            XmlDocument xml = new XmlDocument();
-            xml.LoadXml(description);
-            Device device = new Device();
-            Assert.True(device.Initialize(xml.DocumentElement, new XmlNamespaceManager(xml.NameTable), SampleFile, manager));
-            return device;
-        }
-
         private Device LoadSample(string from = null, string to = null)
         {
             string text = System.IO.File.ReadAllText(SampleFile);
@@ -32,7 +23,11 @@ namespace Tests
                 Assert.Contains(from, text);
                 text = text.Replace(from, to);
             }
-            return Load(text);
+            XmlDocument xml = new XmlDocument();
+            xml.LoadXml(text);
+            Device device = new Device();
+            Assert.True(device.Initialize(xml.DocumentElement, new XmlNamespaceManager(xml.NameTable), SampleFile, manager));
+            return device;
         }
 
         private static BaseObject Find(Device device, string uniqueId)
