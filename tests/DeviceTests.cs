@@ -80,6 +80,8 @@ namespace Tests
             Assert.Equal(2, device.MetaBitstreamList.Count);
             Assert.Equal(SDIODEVICE_METABITSTREAM_TYPE.SDIO_METABITSTREAM_SIL_COMP, ((MetaBitStream)device.MetaBitstreamList[0]).MetaType);
             Assert.Equal(SDIODEVICE_METABITSTREAM_TYPE.SDIO_METABITSTREAM_NONE, ((MetaBitStream)device.MetaBitstreamList[1]).MetaType);
+            Assert.True(((MetaBitStream)device.MetaBitstreamList[0]).AddToCrc);
+            Assert.False(((MetaBitStream)device.MetaBitstreamList[1]).AddToCrc);
             Assert.Equal("C_Crc", Assert.IsAssignableFrom<BaseObject>(Assert.Single(device.MetaBitStreamCustomCrcList)).TheUniqueId);
             Assert.True(manager.IsOk);
         }
@@ -142,6 +144,11 @@ namespace Tests
             Assert.Equal(0x11223344u, ((Parameter)Find(device, "P_Code")).TheValue);
             Assert.Equal(new byte[] { 0xAB, 0xCD }, ((MetaBitStream)Find(device, "M_Sil")).Value);
             Assert.Equal(new byte[] { 0x78, 0x56 }, ((MetaBitStream)Find(device, "M_Plain")).Value);
+
+            device = LoadSample("bitLength=\"16\" endianess", "bitLength=\"12\" endianess");
+            PlaceAtBitAddress(device);
+            Assert.True(device.SetValueByRecordData(0, new BitArray(Record)));
+            Assert.Equal(0x412u, ((Parameter)Find(device, "P_Time")).TheValue);
         }
 
         [Theory]

@@ -21,10 +21,10 @@ namespace FdcmlParser
         private const string XmlAttributeCheckMaxName = "./@checkMax";
         private const string XmlAttributeCheckDefaultName = "./@checkDefault";
         /// <summary>
-        /// Reads the "endianess" attribute to decide AddToCrc; any value that is not a bool string
+        /// Reads the "calcCrc" attribute to decide AddToCrc; any value that is not a bool string
         /// falls back to true.
         /// </summary>
-        private const string XmlAttributeCalcCrcName = "./@endianess";
+        private const string XmlAttributeCalcCrcName = "./@calcCrc";
 
         private byte[] byteArrayValue = null;
 

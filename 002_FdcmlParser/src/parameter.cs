@@ -163,9 +163,9 @@ namespace FdcmlParser
                         }
                     }
 
-                    // The Endianness property is not consulted. Lengths 9–15 and 17–31 leave
-                    // TheValue unchanged.
-                    if (TheBitLength <= 8)
+                    // The Endianness property is not consulted. Lengths other than 16 and 32 keep
+                    // the bits as read.
+                    if ((TheBitLength != 16) && (TheBitLength != 32))
                     {
                         TheValue = tmpValue;
                     }
