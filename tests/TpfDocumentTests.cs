@@ -184,6 +184,8 @@ namespace Tests
         [Theory]
         [InlineData("</tpf:Tpf>", "", AppErrCodes.TpfErrLoadFile, true)]
         [InlineData("<tpf:DeviceItem Name=\"Station\"", "<tpf:DeviceItem", AppErrCodes.TpfAttributeNotFound, false)]
+        [InlineData("Value=\"2\"", "Value=\"x\"", AppErrCodes.TpfErrSortModules, true)]
+        [InlineData("Name=\"Coupler\" IsSelected=\"false\" />", "Name=\"Coupler\" IsSelected=\"false\"><tpf:ModuleList><tpf:ModuleItem Name=\"F-AO\" IsSelected=\"false\"><tpf:ParameterList><tpf:ParameterItem Name=\"Slot\" Value=\"99999999999\" /></tpf:ParameterList></tpf:ModuleItem></tpf:ModuleList></tpf:DeviceItem>", AppErrCodes.TpfErrSortModules, true)]
         public void LoadReportsAFileItCannotRead(string from, string to, AppErrCodes code, bool exception)
         {
             Assert.False(document.LoadTpfFile(Variant(from, to)));

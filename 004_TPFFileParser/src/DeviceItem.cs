@@ -104,10 +104,9 @@ namespace TPFFileParser
 
                         if (selectedAttribute != null)
                         {
-                            // Convert.ToBoolean accepts only "True" or "False", ignoring case; any
-                            // other text throws FormatException, which the XPathException handler
-                            // below does not catch.
-                            isSelected = Convert.ToBoolean(selectedAttribute.Value, CultureInfo.InvariantCulture);
+                            // "true", "false", "1" or "0", ignoring case; any other text throws
+                            // FormatException, which the XPathException handler below does not catch.
+                            isSelected = XmlConvert.ToBoolean(selectedAttribute.Value.ToLowerInvariant());
 
                             XmlNode paramList = theDeviceNode.SelectSingleNode("tpf:ParameterList", namespaceManager);
 

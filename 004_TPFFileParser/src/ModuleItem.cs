@@ -133,9 +133,9 @@ namespace TPFFileParser
 
                     if (selectedAttribute != null)
                     {
-                        // Text other than "True" or "False" throws FormatException here, which
-                        // escapes this method.
-                        isSelected = Convert.ToBoolean(selectedAttribute.Value, CultureInfo.InvariantCulture);
+                        // Text other than "true", "false", "1" or "0", ignoring case, throws
+                        // FormatException here, which escapes this method.
+                        isSelected = XmlConvert.ToBoolean(selectedAttribute.Value.ToLowerInvariant());
 
                         // get the parameter list of this module
                         XmlNode parameterList = theModuleNode.SelectSingleNode("tpf:ParameterList", theNameSpaceMng);

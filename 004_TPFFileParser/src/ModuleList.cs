@@ -92,20 +92,20 @@ namespace TPFFileParser
                 // sort the modules by slot number
                 IComparer comparer = new SortModulesClass();
                 // The comparer throws MyException when a module has no usable "Slot" value, and
-                // int.Parse can throw FormatException or OverflowException. Only FormatException
-                // is caught here; the rest reach the caller.
+                // int.Parse can throw FormatException or OverflowException. Sort wraps them in
+                // InvalidOperationException; all are recorded below.
                 theModuleItems.Sort(comparer);
                 // This must run after the sort: it finds duplicate slots only because equal values
                 // are next to each other.
                 CheckForUniqueSlotNumbers();
             }
-            catch (FormatException ex)
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidOperationException)
             {
                 bStatus = false;
                 Exception myEx = ex.GetBaseException();
 
                 // Save the error and get out
-                theManager.SetException(ref myEx, AppErrCodes.TpfErrSortModules, ex.Message);
+                theManager.SetException(ref myEx, AppErrCodes.TpfErrSortModules, myEx.Message);
             }
             return (bStatus && theManager.IsOk);
         }

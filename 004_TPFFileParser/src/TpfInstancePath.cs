@@ -67,12 +67,11 @@ namespace TPFFileParser
         public override bool Equals(object obj)
         {
             bool retVal = false;
-            if (obj == null)
+            if (!(obj is TpfInstancePath))
             {
                 return false;
             }
 
-            // The unboxing cast throws InvalidCastException if obj is not a TpfInstancePath.
             TpfInstancePath path = (TpfInstancePath)obj;
 
             if (path.subSystemIdx == subSystemIdx && path.deviceIdx == deviceIdx && path.moduleIdx == moduleIdx)
