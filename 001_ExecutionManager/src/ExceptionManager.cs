@@ -192,7 +192,7 @@ namespace ExecutionManager
         /// </summary>
         public void SetException(ref Exception e, AppErrCodes theErrCode, string theAddInfo)
         {
-            if (theException != null)
+            if (e != null)
                 theException = e;
 
             GetErrorMessageText(theErrCode, theAddInfo);
@@ -262,9 +262,7 @@ namespace ExecutionManager
                 theMessage.AppendLine();
                 if (!string.IsNullOrEmpty(theAddInfo))
                 {
-                    // This lookup passes no culture, so it uses the current UI culture instead of
-                    // TheCulture.
-                    theMessage.Append(theResourceManager.GetString("UI_DETAILS"));
+                    theMessage.Append(theResourceManager.GetString("UI_DETAILS", theCulture));
                     theMessage.AppendLine();
                     theMessage.Append(theAddInfo);
                     theMessage.AppendLine();
