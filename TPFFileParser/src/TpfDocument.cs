@@ -16,8 +16,8 @@ namespace TPFFileParser
         private string theSelectedLanguage = "en-us";
         private string theBusCategory = string.Empty;
 
-        private readonly uint theTpfMinVersion = 0;
-        private readonly uint theTpfMayorVersion = 1;
+        private readonly uint theTpfMinorVersion = 0;
+        private readonly uint theTpfMajorVersion = 1;
 
         private XmlDocument theTpfDocument = new XmlDocument();
 
@@ -64,12 +64,12 @@ namespace TPFFileParser
         }
 
         // verify format of version string
-        public bool GetTpfVersion(out int theMayor, out int theMinor)
+        public bool GetTpfVersion(out int theMajor, out int theMinor)
         {
             bool retVal = false;
 
             // init out parameters
-            theMayor = 0;
+            theMajor = 0;
             theMinor = 0;
 
             try
@@ -94,7 +94,7 @@ namespace TPFFileParser
                             if (theToken.Length == 2)
                             {
                                 // retrieve version as int
-                                theMayor = System.Int32.Parse(theToken[0], CultureInfo.InvariantCulture);
+                                theMajor = System.Int32.Parse(theToken[0], CultureInfo.InvariantCulture);
                                 // retrieve version as int
                                 theMinor = System.Int32.Parse(theToken[1], CultureInfo.InvariantCulture);
                                 retVal = true;
@@ -102,7 +102,7 @@ namespace TPFFileParser
                             else if (theToken.Length == 1)// 1: xxxxx 
                             {
                                 // retrieve version as int
-                                theMayor = System.Int32.Parse(strTpfVersion, CultureInfo.InvariantCulture);
+                                theMajor = System.Int32.Parse(strTpfVersion, CultureInfo.InvariantCulture);
                                 retVal = true;
                             }
                         }
@@ -121,14 +121,14 @@ namespace TPFFileParser
             {
                 retVal = false;
 
-                Exception theFormatEx = theFormatException.GetBaseException() as Exception;
+                Exception theFormatEx = theFormatException.GetBaseException();
                 this.theManager.SetException(ref theFormatEx, AppErrCodes.UnknownError, "GetTpfVersion ()");
             }
             catch (System.Xml.XPath.XPathException theXpathException)
             {
                 retVal = false;
 
-                Exception theXpathEx = theXpathException.GetBaseException() as Exception;
+                Exception theXpathEx = theXpathException.GetBaseException();
                 this.theManager.SetException(ref theXpathEx, AppErrCodes.UnknownError, "GetTpfVersion ()");
             }
 
@@ -150,20 +150,20 @@ namespace TPFFileParser
         /// </summary>
         private void ProofeForSupportedTpfVersion()
         {
-            int theLocalMayor = 0;
+            int theLocalMajor = 0;
             int theLocalMinor = 0;
 
-            if (GetTpfVersion(out theLocalMayor, out theLocalMinor))
+            if (GetTpfVersion(out theLocalMajor, out theLocalMinor))
             {
                 // supported version ...
-                if ((theLocalMayor == this.theTpfMayorVersion) && (theLocalMinor == this.theTpfMinVersion))
+                if ((theLocalMajor == this.theTpfMajorVersion) && (theLocalMinor == this.theTpfMinorVersion))
                 {
                     return;
                 }
-                else if (theLocalMayor < this.theTpfMayorVersion)
+                else if (theLocalMajor < this.theTpfMajorVersion)
                 {
                     // old profibus version ...
-                    string theVersionString = theLocalMayor.ToString(CultureInfo.InvariantCulture) + "."
+                    string theVersionString = theLocalMajor.ToString(CultureInfo.InvariantCulture) + "."
                         + theLocalMinor.ToString(CultureInfo.InvariantCulture);
                     throw new MyException(AppErrCodes.TpfInvalidVersion, theVersionString);
                 }
@@ -280,7 +280,7 @@ namespace TPFFileParser
             }
             catch (System.Xml.XmlException theXmlException)
             {
-                Exception theXmlEx = theXmlException.GetBaseException() as Exception;
+                Exception theXmlEx = theXmlException.GetBaseException();
                 this.theManager.SetException(ref theXmlEx, AppErrCodes.TpfErrLoadFile, theFilename);
             }
 
@@ -298,7 +298,7 @@ namespace TPFFileParser
             // check status of the report handler
             if ((this.theManager != null) && (this.theManager.IsError))
             {
-                return this.theManager.IsOk; ;
+                return this.theManager.IsOk;
             }
 
             if (theTpfDocument != null)
@@ -341,12 +341,12 @@ namespace TPFFileParser
             // version info
             string theBuscategogy = string.Empty;
             // check TPF file version
-            int theMayor, theMinor = 0;
+            int theMajor, theMinor = 0;
 
-            if (GetTpfVersion(out theMayor, out theMinor))
+            if (GetTpfVersion(out theMajor, out theMinor))
             {
                 // version 1.0, search bus category attribute
-                if ((theMayor == 1) && (theMinor == 0))
+                if ((theMajor == this.theTpfMajorVersion) && (theMinor == this.theTpfMinorVersion))
                 {
                     if (GetGeneralInfo("BusCategory", out theBuscategogy))
                     {
@@ -856,7 +856,7 @@ namespace TPFFileParser
             {
                 retVal = false;
 
-                Exception theXpathEx = theXpathException.GetBaseException() as Exception;
+                Exception theXpathEx = theXpathException.GetBaseException();
                 this.theManager.SetException(ref theXpathEx, AppErrCodes.UnknownError, "GetGeneralInfo()");
             }
 
