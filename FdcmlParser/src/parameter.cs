@@ -172,29 +172,25 @@ namespace FdcmlParser
                     else if (TheBitLength == 16)
                     {
                         // Swaps the two bytes, e.g. 0x1234 becomes 0x3412.
-                        Int16 tmpInt16 = (Int16)(tmpValue);
-                        byte LowByte = (byte)((tmpInt16 >> 8) & 0xFF);
-                        byte HighByte = (byte)((tmpInt16) & 0xFF);
+                        byte LowByte = (byte)((tmpValue >> 8) & 0xFF);
+                        byte HighByte = (byte)((tmpValue) & 0xFF);
                         TheValue = (uint)(LowByte | (HighByte << 8));
                     }
                     else if (TheBitLength == 32)
                     {
                             // Reverses all four bytes, e.g. 0x11223344 becomes 0x44332211.
-                            ushort TmpVal_1 = 0, TmpVal_2 = 0;
-                            ushort TmpVal_3 = (ushort) ((tmpValue) & (0xFFFF));
-                            ushort TmpVal_4 = (ushort) ((tmpValue >> 16) & (0xFFFF));
+                            ushort lowWord = (ushort) ((tmpValue) & (0xFFFF));
+                            ushort highWord = (ushort) ((tmpValue >> 16) & (0xFFFF));
 
-                            byte  byte1_LO = (byte)((TmpVal_3) & (0xFF));
-                            byte byte2_HI = (byte)((TmpVal_3 >> 8) & (0xFF));
-                            int comb_1 = (byte1_LO) << 8;
-                            TmpVal_1 = (ushort)(((byte2_HI) | comb_1) & 0xFFFF);
+                            byte  byte0 = (byte)((lowWord) & (0xFF));
+                            byte byte1 = (byte)((lowWord >> 8) & (0xFF));
+                            ushort swappedLowWord = (ushort)(((byte1) | (byte0 << 8)) & 0xFFFF);
 
-                            byte byte3_LO = (byte)((TmpVal_4 >> 8) & (0xFF));
-                            byte byte4_HI = (byte)((TmpVal_4) & (0xFF));
-                            int comb_2 = (byte4_HI) << 8;
-                            TmpVal_2 = (ushort)(((byte3_LO) | comb_2) & 0xFFFF);
+                            byte byte3 = (byte)((highWord >> 8) & (0xFF));
+                            byte byte2 = (byte)((highWord) & (0xFF));
+                            ushort swappedHighWord = (ushort)(((byte3) | (byte2 << 8)) & 0xFFFF);
 
-                            theValue = TmpVal_2 | ((uint)TmpVal_1 << 16);
+                            theValue = swappedHighWord | ((uint)swappedLowWord << 16);
                     }
 
                     bRes = true;
