@@ -91,12 +91,12 @@ namespace FdcmlParser
 
                         // By default, all Meta-Bitstreams are added to the CRC
                         addToCrc = true;
-                        metaTypeNode = metaBitstreamAttributeNode.SelectSingleNode(XmlAttributeCalcCrcName);
-                        if ((metaTypeNode != null) && (!bool.TryParse(metaTypeNode.Value, out addToCrc)))
+                        XmlNode calcCrcNode = metaBitstreamAttributeNode.SelectSingleNode(XmlAttributeCalcCrcName);
+                        if ((calcCrcNode != null) && (!bool.TryParse(calcCrcNode.Value, out addToCrc)))
                         {
                             // Fall-back to adding it to the CRC
                             addToCrc = true;
-                        } // metaTypeNode != null
+                        } // calcCrcNode != null
 
                     } // metaBitstreamAttributeNode != null
                     else

@@ -286,9 +286,8 @@ namespace FdcmlParser
 
             if (!bRes)
             {
-                foreach (System.Object metaBitstreamObj in metaBitstreamList)
+                foreach (MetaBitStream metaBitstream in metaBitstreamList)
                 {
-                    MetaBitStream metaBitstream = metaBitstreamObj as MetaBitStream;
                     if ((metaBitstream != null) && (string.CompareOrdinal(metaBitstream.TheUniqueId, theName) == 0))
                     {
                         theParameter = metaBitstream;
