@@ -89,15 +89,13 @@ namespace TPFFileParser
             // The low byte of the default struct hash fills bits 16 to 23. The subsystem index
             // goes in bits 24 to 31, the module in bits 8 to 15 and the device in bits 0 to 7.
             byte baseHash = (byte)base.GetHashCode();
-            int temp = subSystem << 8;
-            ushort subModule = (ushort)(baseHash | temp);
+            ushort upperHalf = (ushort)(baseHash | (subSystem << 8));
 
             byte device = (byte)TheDeviceIndex;
             byte module = (byte)TheModuleIndex;
-            temp = module << 8;
-            ushort subModule2 = (ushort)(device | temp);
+            ushort lowerHalf = (ushort)(device | (module << 8));
 
-            int retVal = (subModule2 | subModule << 16);
+            int retVal = (lowerHalf | upperHalf << 16);
 
             return retVal;
         }
